@@ -4,15 +4,10 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Media.TextFormatting;
-using xl2tsharp;
 using Forms = System.Windows.Forms;
-using PQP;
-using Data = PQF.Data;
-using Settings = PQP.Settings;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Media;
 using System.Security.Cryptography;
-using RToPdF;
 
 
 
