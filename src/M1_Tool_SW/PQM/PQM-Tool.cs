@@ -107,11 +107,11 @@ namespace PQM_Tool
 
 					this.Dispatcher.Invoke(new Action(() =>
 					{
-						tabItemSelected = (TabItem)tabGroupMeasures.SelectedItem;
+						tabItemSelected = (TabItem)tabControl1.SelectedItem;
 
 						if (tabItemSelected == tabHarmonics)
 						{
-							tabHarmonicsItemSelected = (TabItem)Harmonics_TabGroup.SelectedItem;
+							tabHarmonicsItemSelected = (TabItem)Harmonics_tabControl.SelectedItem;
 						}
 					}));
 
