@@ -228,12 +228,14 @@ namespace PQM_Tool
             btnConnect.Content = imgBtnConnect;
 
             btnHelp = AddTo(toolbar, new Button());
+            btnHelp.ToolTip = "Help";
             btnHelp.Click += btnHelp_Click;
             Image helpImage = new Image();
             helpImage.ImageFailed += Image_ImageFailed;
             btnHelp.Content = helpImage;
 
             textBoxAddress = AddTo(toolbar, new TextBox());
+            textBoxAddress.TextChanged += textBoxAddressChanged;
 
             StatusBar statusBar = new StatusBar();
             DockPanel.SetDock(statusBar, Dock.Bottom);
@@ -268,6 +270,7 @@ namespace PQM_Tool
         private void BuildVoltagesAndFrequencyPage()
         {
             tabVoltagesAndFrequency = new TabItem();
+            tabVoltagesAndFrequency.Header = "Voltages and frequency";
             WrapPanel page = NewPage(tabControl1, tabVoltagesAndFrequency);
 
             VoltageFrequency_labelTimestamp_1012c = AddTo(page, new Label());
@@ -361,6 +364,7 @@ namespace PQM_Tool
         private void BuildUnderDeviationPage()
         {
             tabUnderDeviation = new TabItem();
+            tabUnderDeviation.Header = "Under deviation";
             WrapPanel page = NewPage(tabControl1, tabUnderDeviation);
 
             Under_labelV1NUnderDev = AddTo(page, new Label());
@@ -468,6 +472,7 @@ namespace PQM_Tool
         private void BuildOverDeviationPage()
         {
             tabOverDeviation = new TabItem();
+            tabOverDeviation.Header = "Over deviation";
             WrapPanel page = NewPage(tabControl1, tabOverDeviation);
 
             Over_labelV1NOverDev = AddTo(page, new Label());
@@ -575,6 +580,7 @@ namespace PQM_Tool
         private void BuildMainsSignalingPage()
         {
             tabMainsSignaling = new TabItem();
+            tabMainsSignaling.Header = "Mains signaling";
             WrapPanel page = NewPage(tabControl1, tabMainsSignaling);
 
             label6 = AddTo(page, new Label());
@@ -604,6 +610,7 @@ namespace PQM_Tool
             label140 = AddTo(page, new Label());
 
             gbMainsSignaling150180c = new GroupBox();
+            gbMainsSignaling150180c.Header = "150/180 cycles";
             WrapPanel group = NewGroup(page, gbMainsSignaling150180c);
             lblMainsSignaling1 = AddTo(group, new Label());
             lblMainsSignaling1_150180c = AddTo(group, new Label());
@@ -658,6 +665,7 @@ namespace PQM_Tool
         private void BuildUnbalancePage()
         {
             tabUnbalance = new TabItem();
+            tabUnbalance.Header = "Unbalance";
             WrapPanel page = NewPage(tabControl1, tabUnbalance);
 
             Unbalance_labelTimestamp_1012c = AddTo(page, new Label());
@@ -725,6 +733,7 @@ namespace PQM_Tool
         private void BuildFlickerPage()
         {
             tabFlicker = new TabItem();
+            tabFlicker.Header = "Flicker";
             WrapPanel page = NewPage(tabControl1, tabFlicker);
 
             Flicker_labelTimestamp_1012c = AddTo(page, new Label());
@@ -788,6 +797,7 @@ namespace PQM_Tool
         private void BuildHarmonicsPage()
         {
             tabHarmonics = new TabItem();
+            tabHarmonics.Header = "Harmonics";
             WrapPanel page = NewPage(tabControl1, tabHarmonics);
 
             Harmonics_labelPhaseLine = AddTo(page, new Label());
@@ -800,6 +810,7 @@ namespace PQM_Tool
             Harmonics_tabControl = AddTo(page, new TabControl());
 
             Harmonics_tabHarmonics = new TabItem();
+            Harmonics_tabHarmonics.Header = "Harmonics";
             WrapPanel harmonics = NewPage(Harmonics_tabControl, Harmonics_tabHarmonics);
             Harmonics_labelValue01 = AddTo(harmonics, new Label());
             Harmonics_textboxValue01 = AddTo(harmonics, new TextBox());
@@ -956,6 +967,7 @@ namespace PQM_Tool
             Harmonics_labelMeasureUnitValue51 = AddTo(harmonics, new Label());
 
             Harmonics_tabInterharmonics = new TabItem();
+            Harmonics_tabInterharmonics.Header = "Interharmonics";
             WrapPanel interharmonics = NewPage(Harmonics_tabControl, Harmonics_tabInterharmonics);
             Interharmonics_labelValue01 = AddTo(interharmonics, new Label());
             Interharmonics_textboxValue01 = AddTo(interharmonics, new TextBox());
@@ -1125,6 +1137,7 @@ namespace PQM_Tool
         private void BuildVoltageEventsPage()
         {
             tabVoltageEvents = new TabItem();
+            tabVoltageEvents.Header = "Voltage events";
             WrapPanel page = NewPage(tabControl1, tabVoltageEvents);
 
             VoltageEvents_labelSagsSweels = AddTo(page, new Label());
@@ -1174,6 +1187,7 @@ namespace PQM_Tool
             VoltageEvents_labelInterruptionsDepthPeakPercentageMeasureUnit = AddTo(page, new Label());
 
             tabRVC = new TabItem();
+            tabRVC.Header = "RVC";
             WrapPanel rvcPage = NewPage(tabControl1, tabRVC);
             VoltageEvents_labelRVCPhasesLines = AddTo(rvcPage, new Label());
             VoltageEvents_checkboxRVCPhasesLinesA = AddTo(rvcPage, new CheckBox());
@@ -1197,47 +1211,65 @@ namespace PQM_Tool
         private void BuildSettingsPage()
         {
             tabItemSettngs = new TabItem();
+            tabItemSettngs.Header = "Settings";
             tabControl1.Items.Add(tabItemSettngs);
             settingsGrid = new Grid();
             tabItemSettngs.Content = settingsGrid;
             WrapPanel page = AddTo(settingsGrid, new WrapPanel());
 
             buttonEditSetup = AddTo(page, new Button());
+            buttonEditSetup.Content = "Send setup";
             buttonEditSetup.Click += buttonEditSetup_Click;
 
             groupBox1 = new GroupBox();
+            groupBox1.Header = "Network";
             WrapPanel network = NewGroup(page, groupBox1);
             ip_addrTb = AddTo(network, new TextBlock());
+            ip_addrTb.Text = "IP address";
             ip_addrGr = AddTo(network, new Grid());
             netmaskGr = AddTo(network, new Grid());
             netmaskTb = AddTo(network, new TextBlock());
+            netmaskTb.Text = "Netmask";
             dev_idTb = AddTo(network, new TextBlock());
+            dev_idTb.Text = "Device ID";
             dev_idGr = AddTo(network, new Grid());
             dns1_addrTb = AddTo(network, new TextBlock());
+            dns1_addrTb.Text = "DNS 1";
             dns1_addrGr = AddTo(network, new Grid());
             dns2_addrTb = AddTo(network, new TextBlock());
+            dns2_addrTb.Text = "DNS 2";
             dns2_addrGr = AddTo(network, new Grid());
             gatew_addrGr = AddTo(network, new Grid());
             gatew_addrTb = AddTo(network, new TextBlock());
+            gatew_addrTb.Text = "Gateway";
 
             groupBox3 = new GroupBox();
+            groupBox3.Header = "Trigger";
             WrapPanel thresholds = NewGroup(page, groupBox3);
             threshold_highGr = AddTo(thresholds, new Grid());
             threshold_highTb = AddTo(thresholds, new TextBlock());
+            threshold_highTb.Text = "High threshold (%)";
             threshold_lowGr = AddTo(thresholds, new Grid());
             threshold_lowTb = AddTo(thresholds, new TextBlock());
+            threshold_lowTb.Text = "Low threshold (%)";
             threshold_veryGr = AddTo(thresholds, new Grid());
             threshold_veryTb = AddTo(thresholds, new TextBlock());
+            threshold_veryTb.Text = "Very low threshold (%)";
             pre_in_cyclesGr = AddTo(thresholds, new Grid());
             pre_in_cyclesTb = AddTo(thresholds, new TextBlock());
+            pre_in_cyclesTb.Text = "Cycles before event start";
             post_in_cyclesGr = AddTo(thresholds, new Grid());
             post_in_cyclesTb = AddTo(thresholds, new TextBlock());
+            post_in_cyclesTb.Text = "Cycles after event start";
             pre_out_cyclesGr = AddTo(thresholds, new Grid());
             pre_out_cyclesTb = AddTo(thresholds, new TextBlock());
+            pre_out_cyclesTb.Text = "Cycles before event end";
             post_out_cyclesGr = AddTo(thresholds, new Grid());
             post_out_cyclesTb = AddTo(thresholds, new TextBlock());
+            post_out_cyclesTb.Text = "Cycles after event end";
             rse_algoGr = AddTo(thresholds, new Grid());
             rse_algoTb = AddTo(thresholds, new TextBlock());
+            rse_algoTb.Text = "RSE algorithm";
             threshold_highVGr = AddTo(thresholds, new Grid());
             threshold_lowVGr = AddTo(thresholds, new Grid());
             threshold_veryVGr = AddTo(thresholds, new Grid());
@@ -1247,19 +1279,26 @@ namespace PQM_Tool
             post_out_cyclesTGr = AddTo(thresholds, new Grid());
 
             groupBox2 = new GroupBox();
+            groupBox2.Header = "Measure";
             WrapPanel wiring = NewGroup(page, groupBox2);
             wiringTb = AddTo(wiring, new TextBlock());
+            wiringTb.Text = "Wiring";
             v_prim_fs_3phTb = AddTo(wiring, new TextBlock());
+            v_prim_fs_3phTb.Text = "Primary full scale";
             a_sec_fs_3phTb = AddTo(wiring, new TextBlock());
+            a_sec_fs_3phTb.Text = "Secondary full scale";
             vnom_3phTb = AddTo(wiring, new TextBlock());
+            vnom_3phTb.Text = "Nominal voltage";
             wiringGr = AddTo(wiring, new Grid());
             v_prim_fs_3phGr = AddTo(wiring, new Grid());
             v_sec_fs_3phGr = AddTo(wiring, new Grid());
             vnom_3phGr = AddTo(wiring, new Grid());
             rtc_corrGr = AddTo(wiring, new Grid());
             textBlock1 = AddTo(wiring, new TextBlock());
+            textBlock1.Text = "RTC correction";
 
             groupBox4 = new GroupBox();
+            groupBox4.Header = "Digital input";
             WrapPanel digitalInput = NewGroup(page, groupBox4);
             digital_inputGr = AddTo(digitalInput, new Grid());
         }
@@ -1267,24 +1306,31 @@ namespace PQM_Tool
         private void BuildDataPage()
         {
             tabItemData = new TabItem();
+            tabItemData.Header = "Data";
             WrapPanel page = NewPage(tabControl1, tabItemData);
 
             labelLocalfolder = AddTo(page, new Label());
+            labelLocalfolder.Content = "Local folder";
             textBoxLocalfolder = AddTo(page, new TextBox());
             buttonLocalFolder = AddTo(page, new Button());
+            buttonLocalFolder.Content = "Local folder...";
             buttonLocalFolder.Click += buttonLocalFolder_Click;
 
             groupBoxTask = new GroupBox();
+            groupBoxTask.Header = "History measures";
             WrapPanel task = NewGroup(page, groupBoxTask);
             buttonUploadHistoryMeasures = AddTo(task, new Button());
             buttonUploadHistoryMeasures.Click += buttonUploadHistoryMeasures_Click;
             progressBarUploadHistoryMeasures = AddTo(task, new ProgressBar());
             labelTimestampLastReceivedHistoryMeasures = AddTo(task, new Label());
             optionEnquiryHistoryMeasuresByTimestamp = AddTo(task, new RadioButton());
+            optionEnquiryHistoryMeasuresByTimestamp.Content = "From timestamp";
             optionEnquiryHistoryMeasuresByTimestamp.Click += optionEnquiryHistoryMeasuresByTimestamp_Click;
             optionEnquiryHistoryMeasuresAll = AddTo(task, new RadioButton());
+            optionEnquiryHistoryMeasuresAll.Content = "All";
             optionEnquiryHistoryMeasuresAll.Click += optionEnquiryHistoryMeasuresAll_Click;
             optionEnquiryHistoryMeasures20min = AddTo(task, new RadioButton());
+            optionEnquiryHistoryMeasures20min.Content = "Last 20 min";
             optionEnquiryHistoryMeasures20min.Click += optionEnquiryHistoryMeasures20min_Click;
             windowpickerEnquiryHistoryMeasuresByTimestamp = AddTo(task, new Forms.Integration.WindowsFormsHost());
             Forms.DateTimePicker enquiryPicker = new Forms.DateTimePicker();
@@ -1292,37 +1338,58 @@ namespace PQM_Tool
             windowpickerEnquiryHistoryMeasuresByTimestamp.Child = enquiryPicker;
 
             groupBoxDownload = new GroupBox();
+            groupBoxDownload.Header = "Download";
             WrapPanel download = NewGroup(page, groupBoxDownload);
             labelDownload = AddTo(download, new Label());
+            labelDownload.Content = "Download from the monitor";
             labelDownloadCompleted = AddTo(download, new Label());
+            labelDownloadCompleted.Content = "Download completed";
+            labelDownloadCompleted.Visibility = Visibility.Hidden;
             progressBarWorking = AddTo(download, new ProgressBar());
+            progressBarWorking.Visibility = Visibility.Hidden;
             checkBoxDigitalInputDownload = AddTo(download, new CheckBox());
+            checkBoxDigitalInputDownload.Content = "Digital inputs";
             checkBoxDigitalInputDownload.Click += checkBoxDigitalInputDownload_Click;
             checkBoxSetup = AddTo(download, new CheckBox());
+            checkBoxSetup.Content = "Setup";
             checkBoxSetup.Click += checkBoxSetup_Click;
 
             groupBoxFormat = new GroupBox();
+            groupBoxFormat.Header = "Format";
             WrapPanel format = NewGroup(page, groupBoxFormat);
             labelFormat = AddTo(format, new Label());
+            labelFormat.Content = "Delete on the monitor";
             labelFormatCompleted = AddTo(format, new Label());
+            labelFormatCompleted.Content = "Format completed";
+            labelFormatCompleted.Visibility = Visibility.Hidden;
             checkBoxEventsDelete = AddTo(format, new CheckBox());
+            checkBoxEventsDelete.Content = "Voltage events";
             checkBoxEventsDelete.Click += checkBoxEventsDelete_Click;
             checkBoxDigitalInputDelete = AddTo(format, new CheckBox());
+            checkBoxDigitalInputDelete.Content = "Digital inputs";
             checkBoxDigitalInputDelete.Click += checkBoxDigitalInputDelete_Click;
             progressBarFormat = AddTo(format, new ProgressBar());
+            progressBarFormat.Visibility = Visibility.Hidden;
 
             groupBoxEventNumber = new GroupBox();
+            groupBoxEventNumber.Header = "Event number";
             WrapPanel eventNumber = NewGroup(page, groupBoxEventNumber);
             buttonEventNumber = AddTo(eventNumber, new Button());
+            buttonEventNumber.Content = "Event number";
             buttonEventNumber.Click += buttonEventNumber_Click;
             labelEventNumberDescription = AddTo(eventNumber, new Label());
+            labelEventNumberDescription.Content = "Voltage events stored:";
             labelEventNumber = AddTo(eventNumber, new Label());
+            labelEventNumber.Content = "-";
 
             checkBoxEventsDownload = AddTo(page, new CheckBox());
+            checkBoxEventsDownload.Content = "Voltage events";
             checkBoxEventsDownload.Click += checkBoxEventsDownload_Click;
             buttonDownload = AddTo(page, new Button());
+            buttonDownload.Content = "Download";
             buttonDownload.Click += buttonDownload_Click;
             buttonFormat = AddTo(page, new Button());
+            buttonFormat.Content = "Format";
             buttonFormat.Click += buttonFormat_Click;
         }
 

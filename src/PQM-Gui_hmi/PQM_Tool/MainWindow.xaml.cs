@@ -772,6 +772,27 @@ namespace PQM_Tool
 
         private void buttonEventNumber_Click(object sender, RoutedEventArgs e)
         {
+            string textAddress = textBoxAddress.Text;
+            string textLocalfolder = textBoxLocalfolder.Text;
+
+            // thread pool, so that a monitor that does not answer leaves the window free
+            ThreadPool.QueueUserWorkItem(o =>
+            {
+                string eventNumber = "-";
+                try
+                {
+                    // Events list of the FSM Monitor: one line per event after the header
+                    ftpManager.SetAddress(textAddress);
+                    ftpManager.DownloadFile(ftpEventFolder, textLocalfolder, ftpEventFile);
+                    eventNumber = (CountLinesInFile(textLocalfolder, ftpEventFile) - 1).ToString();
+                    File.Delete(textLocalfolder + ftpEventFile);
+                }
+                catch
+                {
+                    // FSM Monitor not reachable
+                }
+                this.Dispatcher.Invoke(new Action(() => labelEventNumber.Content = eventNumber));
+            });
         }
 
         private void optionEnquiryHistoryMeasuresAll_Click(object sender, RoutedEventArgs e)
