@@ -239,6 +239,9 @@ namespace PQM_Tool
                     StreamEvents.Close();
 
                     File.Move(localFolder + ftpEventFile, localFolder + "Eventi.csv");//rinomino
+
+                    // PQDIF file of the events, before the .bin folders may be deleted
+                    pqdifCreate(eventStart, eventDuration, vNom, textAddress, dateFile, textLocalfolder);
                     answer = true;                
 
                 }
@@ -468,6 +471,15 @@ namespace PQM_Tool
                     labelV[i][0] = comment[i][0] = "Error";
                 }
             }
+
+            // Write the events to Eventi.pqd beside Eventi.csv, oldest first, named by their number on the monitor
+            PqdifWriter pqdif = new PqdifWriter(localFolder + dateFile.ToString("yyyy-MM-dd_HH-mm-ss") + "\\Eventi.pqd", dateFile);
+            for (int i = 0; i < nEvents; i++)
+            {
+                pqdif.WriteEvent("Event " + (nEvents - i).ToString(), eventInstrument, eventStart[i], dateFile, vNom[i],
+                    comment[i], labelV[i], channelType[i], valuesRegT[i], valuesRegV[i]);
+            }
+            pqdif.Close();
         }
 
         static double[][] eventReader(string folder, string tail, string head, long duration, double delta)
