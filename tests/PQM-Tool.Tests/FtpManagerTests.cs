@@ -1,0 +1,91 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using Xunit;
+
+namespace PQM_Tool.Tests
+{
+    public class FtpManagerTests : IClassFixture<FtpServerFixture>, IDisposable
+    {
+        private readonly FtpServerFixture ftp;
+        private readonly string local;
+
+        public FtpManagerTests(FtpServerFixture ftp)
+        {
+            this.ftp = ftp;
+            local = Path.Combine(Path.GetTempPath(), "pqm-local-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+        }
+
+        public void Dispose()
+        {
+            if (Directory.Exists(local)) Directory.Delete(local, true);
+        }
+
+        [Fact]
+        public void DownloadFolderFetchesEveryFileOfAnEvent()
+        {
+            FtpManager manager = ftp.NewManager();
+            List<double> progress = new List<double>();
+            manager.ProgressbarValue += (sender, value) => progress.Add(value);
+
+            manager.DownloadFolder("//mnt//mmcblk0p1//events//1//", local);
+
+            string[] remote = Directory.GetFiles(Path.Combine(ftp.Root, "mnt", "mmcblk0p1", "events", "1"));
+            Assert.Equal(24, remote.Length);
+            foreach (string file in remote)
+            {
+                Assert.Equal(File.ReadAllBytes(file), File.ReadAllBytes(local + Path.GetFileName(file)));
+            }
+            Assert.Equal(24, progress.Count);
+            Assert.Equal(100, progress[progress.Count - 1]);
+        }
+
+        [Fact]
+        public void FormatEmptiesAFolderWithASubfolder()
+        {
+            string folder = Path.Combine(ftp.Root, "format");
+            Directory.CreateDirectory(Path.Combine(folder, "1"));
+            File.WriteAllText(Path.Combine(folder, "events_list.csv"), "header\n");
+            File.WriteAllText(Path.Combine(folder, "1", "EV41N_prein_rms.bin"), "data");
+            FtpManager manager = ftp.NewManager();
+            int raised = 0;
+            manager.ProgressbarFormatValue += (sender, e) => raised++;
+
+            manager.Format("//format//");
+
+            Assert.Empty(Directory.GetFileSystemEntries(folder));
+            Assert.Equal(3, raised);
+        }
+
+        [Fact]
+        public void UploadedSetupComesBackTheSame()
+        {
+            FtpManager manager = ftp.NewManager();
+            Directory.CreateDirectory(local);
+            string setup = File.ReadAllText(Path.Combine(ftp.Root, "home", "default", "setup.xml")).Replace("FSM-0001", "FSM-0042");
+            File.WriteAllText(local + "setup.xml", setup);
+
+            manager.Upload("//home//default//", local, "setup.xml", ftp.Address);
+            File.Delete(local + "setup.xml");
+            manager.DownloadFile("//home//default//", local, "setup.xml");
+
+            Assert.Equal(setup, File.ReadAllText(local + "setup.xml"));
+        }
+
+        [Fact]
+        public void ErrorPaths()
+        {
+            FtpManager manager = ftp.NewManager();
+            int raised = 0;
+            manager.ProgressbarFormatValue += (sender, e) => raised++;
+
+            // a name that leaves the local folder is refused
+            Assert.Throws<IOException>(() => manager.DownloadFile("//home//default//", local, "../x"));
+            // a missing folder lists nothing
+            Assert.Empty(manager.GetFileList("//mnt//missing//"));
+            // deleting a missing file raises nothing
+            manager.Deletefile("//mnt//mmcblk0p1//", "missing.csv");
+            Assert.Equal(0, raised);
+        }
+    }
+}
