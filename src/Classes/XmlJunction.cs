@@ -48,7 +48,7 @@ namespace PQM_Tool
             post_in_cyclesSp.Value = post_in_cycles;
             pre_out_cyclesSp.Value = pre_out_cycles;
             post_out_cyclesSp.Value = post_out_cycles;
-            wiringCmb.Text = wiring;
+            wiringCmb.SelectedItem = wiring;
             rtc_corrCmb.Text = rtc_corr;
             digital_inputCmp.Text = digital_input;
             rse_algoChb.IsChecked = rse_algo == "1";
@@ -81,7 +81,7 @@ namespace PQM_Tool
             post_in_cycles = (int)post_in_cyclesSp.Value;
             pre_out_cycles = (int)pre_out_cyclesSp.Value;
             post_out_cycles = (int)post_out_cyclesSp.Value;
-            wiring = wiringCmb.Text;
+            wiring = wiringCmb.SelectedItem as string ?? wiring;
             rtc_corr = rtc_corrCmb.Text;
             digital_input = digital_inputCmp.Text;
             rse_algo = rse_algoChb.IsChecked == true ? "1" : "0";
