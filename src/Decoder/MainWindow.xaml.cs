@@ -277,6 +277,7 @@ namespace PQM_Tool {
       }
 
       private void tabControl1_SelectionChanged(object sender, SelectionChangedEventArgs e) {
+        if (e.Source != tabControl1) return;
         //Whatever change to TabItem reset isUploadHistoryMeasuresInProgress
         isUploadHistoryMeasuresInProgress = false;
         buttonUploadHistoryMeasures.Content = "Download";
