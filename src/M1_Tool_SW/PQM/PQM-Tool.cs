@@ -603,6 +603,7 @@ namespace PQM_Tool
 			}
 			catch (Exception)
 			{
+				channelModbusIp = null;
 				System.Windows.MessageBox.Show("Unable to connect device", "PQM-Tool");
 			}
 		}
