@@ -611,6 +611,7 @@ namespace PQM_Tool
 
             gbMainsSignaling150180c = new GroupBox();
             gbMainsSignaling150180c.Header = "150/180 cycles";
+            gbMainsSignaling150180c.Visibility = Visibility.Hidden;
             WrapPanel group = NewGroup(page, gbMainsSignaling150180c);
             lblMainsSignaling1 = AddTo(group, new Label());
             lblMainsSignaling1_150180c = AddTo(group, new Label());
@@ -1129,9 +1130,13 @@ namespace PQM_Tool
             Harmonics_checkboxFlag.Checked += Harmonics_checkboxFlag_Checked;
             Harmonics_checkboxFlag.Unchecked += Harmonics_checkboxFlag_Unchecked;
             lblHarmonics1012cBlockNumber = AddTo(page, new Label());
+            lblHarmonics1012cBlockNumber.Visibility = Visibility.Hidden;
             txtBoxHarmonics1012cBlockNumber = AddTo(page, new TextBox());
+            txtBoxHarmonics1012cBlockNumber.Visibility = Visibility.Hidden;
             lblHarmonics150180cBlockNumber = AddTo(page, new Label());
+            lblHarmonics150180cBlockNumber.Visibility = Visibility.Hidden;
             txtBoxHarmonics150180cBlockNumber = AddTo(page, new TextBox());
+            txtBoxHarmonics150180cBlockNumber.Visibility = Visibility.Hidden;
         }
 
         private void BuildVoltageEventsPage()
