@@ -171,10 +171,8 @@ namespace PQM_Tool
             req.Method = WebRequestMethods.Ftp.UploadFile; //method should be uploading to ftp server
             req.Credentials = new NetworkCredential(_username, _password);
 
-            //create readers and streams to fill up the file
-            StreamReader reader = new StreamReader(localFolder + ftpFile);
-            byte[] bytes = Encoding.UTF8.GetBytes(reader.ReadToEnd()); //convert the data in the file we are uploading to an array of bytes
-            reader.Close();
+            //read the file we are uploading as it is, byte for byte
+            byte[] bytes = File.ReadAllBytes(localFolder + ftpFile);
 
             //set the content lenth of the request
             req.ContentLength = bytes.Length; //important because we want the ftp server to know how large the file is/how much we need to write to it

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Text;
 using Xunit;
 
 namespace PQM_Tool.Tests
@@ -70,6 +71,12 @@ namespace PQM_Tool.Tests
             manager.DownloadFile("//home//default//", local, "setup.xml");
 
             Assert.Equal(setup, File.ReadAllText(local + "setup.xml"));
+
+            // a setup.xml in another encoding goes up byte for byte
+            byte[] latin1 = Encoding.GetEncoding("iso-8859-1").GetBytes(setup.Replace("utf-8", "iso-8859-1").Replace("FSM-0042", "Cabina Nord-Est è"));
+            File.WriteAllBytes(local + "setup.xml", latin1);
+            manager.Upload("//home//default//", local, "setup.xml", ftp.Address);
+            Assert.Equal(latin1, File.ReadAllBytes(Path.Combine(ftp.Root, "home", "default", "setup.xml")));
         }
 
         [Fact]
