@@ -56,8 +56,8 @@ namespace PQM_Tool {
         xml = new XmlJunction();
         textBoxAddress.Text = System.Configuration.ConfigurationManager.AppSettings["IpUsed"];
         ftpEventFile = "events_list.csv";
-        username = "root";
-        password = "<ftp-password>";
+        username = System.Configuration.ConfigurationManager.AppSettings["FtpUsername"];
+        password = System.Configuration.ConfigurationManager.AppSettings["FtpPassword"];
         ftpSetupFolder = "//home//default//";
         ftpEventFolder = "//mnt//mmcblk0p1//events//";
         ftpDigitalInFolder = "//mnt//mmcblk0p1//";
