@@ -169,7 +169,7 @@ namespace PQM_Tool
                            }
 
                            textSetup.WriteLine(v_prim_fs_3phTb.Text + "\t\t" + setupFile.v_prim_fs_3ph);
-                           textSetup.WriteLine(a_sec_fs_3phTb.Text + "\t" + setupFile.v_sec_fs_3ph);
+                           textSetup.WriteLine(v_sec_fs_3phTb.Text + "\t" + setupFile.v_sec_fs_3ph);
                            textSetup.WriteLine(vnom_3phTb.Text + "\t" + setupFile.vnom_3ph);
                            textSetup.WriteLine(pre_in_cyclesTb.Text + "\t\t" + setupFile.pre_in_cycles.ToString() + "\t(" + (setupFile.pre_in_cycles * 20).ToString() + " ms)");
                            textSetup.WriteLine(post_in_cyclesTb.Text + "\t\t" + setupFile.post_in_cycles.ToString() + "\t(" + (setupFile.post_in_cycles * 20).ToString() + " ms)");

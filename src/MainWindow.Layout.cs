@@ -23,7 +23,7 @@ namespace PQM_Tool
         internal Image imgBtnConnect;
         internal TextBox textBoxAddress;
         internal TabControl tabControl1;
-        internal TabItem tabVoltagesAndFrequency, tabUnderDeviation, tabOverDeviation, tabMainsSignaling, tabUnbalance, tabFlicker, tabHarmonics, tabVoltageEvents, tabRVC, tabItemSettngs, tabItemData;
+        internal TabItem tabVoltagesAndFrequency, tabUnderDeviation, tabOverDeviation, tabMainsSignaling, tabUnbalance, tabFlicker, tabHarmonics, tabVoltageEvents, tabRVC, tabItemSettings, tabItemData;
 
         // Voltages and frequency
         internal Label VoltageFrequency_labelTimestamp_1012c, VoltageFrequency_labelValueV1N_1012c, VoltageFrequency_labelUpdateRateV1N_1012c, VoltageFrequency_labelMeasureUnitV1N_1012c,
@@ -32,11 +32,11 @@ namespace PQM_Tool
         internal Label VoltageFrequency_labelTimestamp_150180c, VoltageFrequency_labelValueV1N_150180c, VoltageFrequency_labelUpdateRateV1N_150180c, VoltageFrequency_labelMeasureUnitV1N_150180c,
             VoltageFrequency_labelValueV2N_150180c, VoltageFrequency_labelUpdateRateV2N_150180c, VoltageFrequency_labelMeasureUnitV2N_150180c,
             VoltageFrequency_labelValueV3N_150180c, VoltageFrequency_labelUpdateRateV3N_150180c, VoltageFrequency_labelMeasureUnitV3N_150180c;
-        internal Label VoltageFrequency_labelTimestamp_10min, VoltageFrequency_labelValueV1N1_10min, VoltageFrequency_labelUpdateRateV1N_10min, VoltageFrequency_labelMeasureUnitV1N_10min,
+        internal Label VoltageFrequency_labelTimestamp_10min, VoltageFrequency_labelValueV1N_10min, VoltageFrequency_labelUpdateRateV1N_10min, VoltageFrequency_labelMeasureUnitV1N_10min,
             VoltageFrequency_labelValueV2N_10min, VoltageFrequency_labelUpdateRateV2N_10min, VoltageFrequency_labelMeasureUnitV2N_10min,
             VoltageFrequency_labelValueV3N_10min, VoltageFrequency_labelUpdateRateV3N_10min, VoltageFrequency_labelMeasureUnitV3N_10min;
-        internal Label VoltageFrequency_labelTimestamp_2h, VoltageFrequency_labelValueV1N1_2h, VoltageFrequency_labelUpdateRateV1N_2h, VoltageFrequency_labelMeasureUnitV1N_2h,
-            labelValueV2N_2hVoltageFrequency_, VoltageFrequency_labelUpdateRateV2N_2h, VoltageFrequency_labelMeasureUnitV2N_2h,
+        internal Label VoltageFrequency_labelTimestamp_2h, VoltageFrequency_labelValueV1N_2h, VoltageFrequency_labelUpdateRateV1N_2h, VoltageFrequency_labelMeasureUnitV1N_2h,
+            VoltageFrequency_labelValueV2N_2h, VoltageFrequency_labelUpdateRateV2N_2h, VoltageFrequency_labelMeasureUnitV2N_2h,
             VoltageFrequency_labelValueV3N_2h, VoltageFrequency_labelUpdateRateV3N_2h, VoltageFrequency_labelMeasureUnitV3N_2h;
         internal Label VoltageFrequency_labelTimestamp_10s, VoltageFrequency_labelValueFrequency_10s, VoltageFrequency_labelUpdateRateFrequency_10s, VoltageFrequency_labelMeasureUnitFrequency_10s, label1, label2;
         internal TextBox VoltageFrequency_textboxTimestamp_1012c, VoltageFrequency_textboxValueV1N_1012c, VoltageFrequency_textboxValueV2N_1012c, VoltageFrequency_textboxValueV3N_1012c,
@@ -65,8 +65,8 @@ namespace PQM_Tool
         internal Label Over_labelV1NOverDev, Over_labelV1NOverDev1012c, Over_label3, Over_label4, Over_labelV2NOverDev1012c, Over_label6, Over_label7,
             Over_labelV3NOverDev1012c, Over_label9, Over_label10, Over_labelV12OverDev1012c, Over_label12, Over_label13,
             Over_labelV23OverDev1012c, Over_label15, Over_label16, Over_labelV31OverDev1012c, Over_label18;
-        internal Label labelOver47, labelOver48, labelOver50, labelOver51, labelOver53, labeOverl54, labelOver56, labelOver57, labelOver59, labelOver60, labelOver62, labelOver63,
-            labelOver70, labeOverl71, labelOver72, labelOver73, labelOver74, labelOver75, labelOver76, labelOver77, labelOver78, labelOver79, labelOver80, labelOver81, labelOver82, labelOver83, labelOver84, labelOver85, labelOver86, labelOver87,
+        internal Label labelOver47, labelOver48, labelOver50, labelOver51, labelOver53, labelOver54, labelOver56, labelOver57, labelOver59, labelOver60, labelOver62, labelOver63,
+            labelOver70, labelOver71, labelOver72, labelOver73, labelOver74, labelOver75, labelOver76, labelOver77, labelOver78, labelOver79, labelOver80, labelOver81, labelOver82, labelOver83, labelOver84, labelOver85, labelOver86, labelOver87,
             labelOver95, labelOver96, labelOver98, labelOver99, labelOver101, labelOver102, labelOver104, labelOver105, labelOver107, labelOver108, labelOver110, labelOver111, label46, label49;
         internal TextBox Over_txtBoxV1NOverDev1012c, Over_txtBoxV2NOverDev1012c, Over_txtBoxV3NOverDev1012c, Over_txtBoxV12OverDev1012c, Over_txtBoxV23OverDev1012c, Over_txtBoxV31OverDev1012c,
             Over_txtBoxV1NOverDev150180c, Over_txtBoxV2NOverDev150180c, Over_txtBoxV3NOverDev150180c, Over_txtBoxV12OverDev150180c, Over_txtBoxV23OverDev150180c, Over_txtBoxV31OverDev150180c,
@@ -147,7 +147,7 @@ namespace PQM_Tool
             Harmonics_labelMeasureUnitValue11, Harmonics_labelMeasureUnitValue12, Harmonics_labelMeasureUnitValue13, Harmonics_labelMeasureUnitValue14, Harmonics_labelMeasureUnitValue15, Harmonics_labelMeasureUnitValue16, Harmonics_labelMeasureUnitValue17, Harmonics_labelMeasureUnitValue18, Harmonics_labelMeasureUnitValue19, Harmonics_labelMeasureUnitValue20,
             Harmonics_labelMeasureUnitValue21, Harmonics_labelMeasureUnitValue22, Harmonics_labelMeasureUnitValue23, Harmonics_labelMeasureUnitValue24, Harmonics_labelMeasureUnitValue25, Harmonics_labelMeasureUnitValue26, Harmonics_labelMeasureUnitValue27, Harmonics_labelMeasureUnitValue28, Harmonics_labelMeasureUnitValue29, Harmonics_labelMeasureUnitValue30,
             Harmonics_labelMeasureUnitValue31, Harmonics_labelMeasureUnitValue32, Harmonics_labelMeasureUnitValue33, Harmonics_labelMeasureUnitValue34, Harmonics_labelMeasureUnitValue35, Harmonics_labelMeasureUnitValue36, Harmonics_labelMeasureUnitValue37, Harmonics_labelMeasureUnitValue38, Harmonics_labelMeasureUnitValue39, Harmonics_labelMeasureUnitValue40,
-            Harmonics_labelMeasureUnitValue41, Harmonics_labelMeasureUnitValue42, Harmonics_labelMeasureUnitValue43, Harmonics_labelMeasureUnitValue4, Harmonics_labelMeasureUnitValue45, Harmonics_labelMeasureUnitValue46, Harmonics_labelMeasureUnitValue47, Harmonics_labelMeasureUnitValue48, Harmonics_labelMeasureUnitValue49, Harmonics_labelMeasureUnitValue50,
+            Harmonics_labelMeasureUnitValue41, Harmonics_labelMeasureUnitValue42, Harmonics_labelMeasureUnitValue43, Harmonics_labelMeasureUnitValue44, Harmonics_labelMeasureUnitValue45, Harmonics_labelMeasureUnitValue46, Harmonics_labelMeasureUnitValue47, Harmonics_labelMeasureUnitValue48, Harmonics_labelMeasureUnitValue49, Harmonics_labelMeasureUnitValue50,
             Harmonics_labelMeasureUnitValue51;
         internal Label Interharmonics_labelValue01, Interharmonics_labelValue02, Interharmonics_labelValue03, Interharmonics_labelValue04, Interharmonics_labelValue05, Interharmonics_labelValue06, Interharmonics_labelValue07, Interharmonics_labelValue08, Interharmonics_labelValue09, Interharmonics_labelValue10,
             Interharmonics_labelValue11, Interharmonics_labelValue12, Interharmonics_labelValue13, Interharmonics_labelValue14, Interharmonics_labelValue15, Interharmonics_labelValue16, Interharmonics_labelValue17, Interharmonics_labelValue18, Interharmonics_labelValue19, Interharmonics_labelValue20,
@@ -165,14 +165,14 @@ namespace PQM_Tool
             Interharmonics_labelMeasureUnitValue11, Interharmonics_labelMeasureUnitValue12, Interharmonics_labelMeasureUnitValue13, Interharmonics_labelMeasureUnitValue14, Interharmonics_labelMeasureUnitValue15, Interharmonics_labelMeasureUnitValue16, Interharmonics_labelMeasureUnitValue17, Interharmonics_labelMeasureUnitValue18, Interharmonics_labelMeasureUnitValue19, Interharmonics_labelMeasureUnitValue20,
             Interharmonics_labelMeasureUnitValue21, Interharmonics_labelMeasureUnitValue22, Interharmonics_labelMeasureUnitValue23, Interharmonics_labelMeasureUnitValue24, Interharmonics_labelMeasureUnitValue25, Interharmonics_labelMeasureUnitValue26, Interharmonics_labelMeasureUnitValue27, Interharmonics_labelMeasureUnitValue28, Interharmonics_labelMeasureUnitValue29, Interharmonics_labelMeasureUnitValue30,
             Interharmonics_labelMeasureUnitValue31, Interharmonics_labelMeasureUnitValue32, Interharmonics_labelMeasureUnitValue33, Interharmonics_labelMeasureUnitValue34, Interharmonics_labelMeasureUnitValue35, Interharmonics_labelMeasureUnitValue36, Interharmonics_labelMeasureUnitValue37, Interharmonics_labelMeasureUnitValue38, Interharmonics_labelMeasureUnitValue39, Interharmonics_labelMeasureUnitValue40,
-            Interharmonics_labelMeasureUnitValue41, Interharmonics_labelMeasureUnitValue42, Interharmonics_labelMeasureUnitValue43, Interharmonics_labelMeasureUnitValue4, Interharmonics_labelMeasureUnitValue45, Interharmonics_labelMeasureUnitValue46, Interharmonics_labelMeasureUnitValue47, Interharmonics_labelMeasureUnitValue48, Interharmonics_labelMeasureUnitValue49, Interharmonics_labelMeasureUnitValue50,
+            Interharmonics_labelMeasureUnitValue41, Interharmonics_labelMeasureUnitValue42, Interharmonics_labelMeasureUnitValue43, Interharmonics_labelMeasureUnitValue44, Interharmonics_labelMeasureUnitValue45, Interharmonics_labelMeasureUnitValue46, Interharmonics_labelMeasureUnitValue47, Interharmonics_labelMeasureUnitValue48, Interharmonics_labelMeasureUnitValue49, Interharmonics_labelMeasureUnitValue50,
             Interharmonics_labelMeasureUnitValue51;
 
         // Voltage events and RVC
         internal Label VoltageEvents_labelSagsSweels, VoltageEvents_labelSagsSweelsPhasesLines, VoltageEvents_labelSagsSweelsPhasesLinesType, VoltageEvents_labelSagsSweelsStart, VoltageEvents_labelSagsSweelsDuration,
             VoltageEvents_labelSagsSweelsDepthPeak, VoltageEvents_labelSagsSweelsDepthPeakMeasureUnit, VoltageEvents_labelSagsSweelsDepthPeakPercentage, VoltageEvents_labelSagsSweelsDepthPeakPercentageMeasureUnit,
             VoltageEvents_labelInterruptions, VoltageEvents_labelInterruptionsPhasesLines, VoltageEvents_labelInterruptionsStart, VoltageEvents_labelInterruptionsDuration,
-            VoltageEvents_labelInterruptionsDepthPeak, VoltageEvents_labelInterruptsDepthPeakMeasureUnit, VoltageEvents_labelInterruptionsDepthPeakPercentage, VoltageEvents_labelInterruptionsDepthPeakPercentageMeasureUnit,
+            VoltageEvents_labelInterruptionsDepthPeak, VoltageEvents_labelInterruptionsDepthPeakMeasureUnit, VoltageEvents_labelInterruptionsDepthPeakPercentage, VoltageEvents_labelInterruptionsDepthPeakPercentageMeasureUnit,
             VoltageEvents_labelRVCPhasesLines, VoltageEvents_labelRVCStart, VoltageEvents_labelRVCDuration, VoltageEvents_labelRVCDepthPeak, VoltageEvents_labelRVCDepthPeakMeasureUnit,
             VoltageEvents_labelRVCDepthPeakPercentage, VoltageEvents_labelRVCDepthPeakPercentageMeasureUnit, label19, label64;
         internal TextBox VoltageEvents_textboxSagsSweelsPhasesLinesType, VoltageEvents_textboxSagsSweelsStart, VoltageEvents_textboxSagsSweelsDuration, VoltageEvents_textboxSagsSweelsDepthPeak, VoltageEvents_textboxSagsSweelsDepthPeakPercentage,
@@ -192,7 +192,7 @@ namespace PQM_Tool
             wiringGr, v_prim_fs_3phGr, v_sec_fs_3phGr, vnom_3phGr, rtc_corrGr, digital_inputGr;
         internal TextBlock ip_addrTb, netmaskTb, dev_idTb, dns1_addrTb, dns2_addrTb, gatew_addrTb,
             threshold_highTb, threshold_lowTb, threshold_veryTb, pre_in_cyclesTb, post_in_cyclesTb, pre_out_cyclesTb, post_out_cyclesTb, rse_algoTb,
-            wiringTb, v_prim_fs_3phTb, a_sec_fs_3phTb, vnom_3phTb, textBlock1;
+            wiringTb, v_prim_fs_3phTb, v_sec_fs_3phTb, vnom_3phTb, textBlock1;
 
         // Data
         internal Label labelLocalfolder, labelTimestampLastReceivedHistoryMeasures, labelDownload, labelDownloadCompleted, labelFormat, labelFormatCompleted, labelEventNumberDescription, labelEventNumber;
@@ -311,7 +311,7 @@ namespace PQM_Tool
 
             VoltageFrequency_labelTimestamp_10min = AddTo(page, new Label());
             VoltageFrequency_textboxTimestamp_10min = AddTo(page, new TextBox());
-            VoltageFrequency_labelValueV1N1_10min = AddTo(page, new Label());
+            VoltageFrequency_labelValueV1N_10min = AddTo(page, new Label());
             VoltageFrequency_textboxValueV1N_10min = AddTo(page, new TextBox());
             VoltageFrequency_labelUpdateRateV1N_10min = AddTo(page, new Label());
             VoltageFrequency_labelMeasureUnitV1N_10min = AddTo(page, new Label());
@@ -329,14 +329,14 @@ namespace PQM_Tool
 
             VoltageFrequency_labelTimestamp_2h = AddTo(page, new Label());
             VoltageFrequency_textboxTimestamp_2h = AddTo(page, new TextBox());
-            VoltageFrequency_labelValueV1N1_2h = AddTo(page, new Label());
+            VoltageFrequency_labelValueV1N_2h = AddTo(page, new Label());
             VoltageFrequency_textboxValueV1N_2h = AddTo(page, new TextBox());
             VoltageFrequency_labelUpdateRateV1N_2h = AddTo(page, new Label());
             VoltageFrequency_labelMeasureUnitV1N_2h = AddTo(page, new Label());
             VoltageFrequency_checkboxFlagVoltage_2h = AddTo(page, new CheckBox());
             VoltageFrequency_checkboxFlagVoltage_2h.Checked += VoltageFrequency_checkboxFlagVoltage_2h_Checked;
             VoltageFrequency_checkboxFlagVoltage_2h.Unchecked += VoltageFrequency_checkboxFlagVoltage_2h_Unchecked;
-            labelValueV2N_2hVoltageFrequency_ = AddTo(page, new Label());
+            VoltageFrequency_labelValueV2N_2h = AddTo(page, new Label());
             VoltageFrequency_textboxValueV2N_2h = AddTo(page, new TextBox());
             VoltageFrequency_labelUpdateRateV2N_2h = AddTo(page, new Label());
             VoltageFrequency_labelMeasureUnitV2N_2h = AddTo(page, new Label());
@@ -510,7 +510,7 @@ namespace PQM_Tool
             labelOver51 = AddTo(page, new Label());
             labelOver53 = AddTo(page, new Label());
             Over_txtBoxV3NOverDev150180c = AddTo(page, new TextBox());
-            labeOverl54 = AddTo(page, new Label());
+            labelOver54 = AddTo(page, new Label());
             labelOver56 = AddTo(page, new Label());
             Over_txtBoxV12OverDev150180c = AddTo(page, new TextBox());
             labelOver57 = AddTo(page, new Label());
@@ -522,7 +522,7 @@ namespace PQM_Tool
             labelOver63 = AddTo(page, new Label());
 
             labelOver70 = AddTo(page, new Label());
-            labeOverl71 = AddTo(page, new Label());
+            labelOver71 = AddTo(page, new Label());
             Over_txtBoxV1NOverDev10min = AddTo(page, new TextBox());
             labelOver72 = AddTo(page, new Label());
             labelOver73 = AddTo(page, new Label());
@@ -944,7 +944,7 @@ namespace PQM_Tool
             Harmonics_labelMeasureUnitValue43 = AddTo(harmonics, new Label());
             Harmonics_labelValue44 = AddTo(harmonics, new Label());
             Harmonics_textboxValue44 = AddTo(harmonics, new TextBox());
-            Harmonics_labelMeasureUnitValue4 = AddTo(harmonics, new Label());
+            Harmonics_labelMeasureUnitValue44 = AddTo(harmonics, new Label());
             Harmonics_labelValue45 = AddTo(harmonics, new Label());
             Harmonics_textboxValue45 = AddTo(harmonics, new TextBox());
             Harmonics_labelMeasureUnitValue45 = AddTo(harmonics, new Label());
@@ -1101,7 +1101,7 @@ namespace PQM_Tool
             Interharmonics_labelMeasureUnitValue43 = AddTo(interharmonics, new Label());
             Interharmonics_labelValue44 = AddTo(interharmonics, new Label());
             Interharmonics_textboxValue44 = AddTo(interharmonics, new TextBox());
-            Interharmonics_labelMeasureUnitValue4 = AddTo(interharmonics, new Label());
+            Interharmonics_labelMeasureUnitValue44 = AddTo(interharmonics, new Label());
             Interharmonics_labelValue45 = AddTo(interharmonics, new Label());
             Interharmonics_textboxValue45 = AddTo(interharmonics, new TextBox());
             Interharmonics_labelMeasureUnitValue45 = AddTo(interharmonics, new Label());
@@ -1186,7 +1186,7 @@ namespace PQM_Tool
             VoltageEvents_textboxInterruptionsDuration = AddTo(page, new TextBox());
             VoltageEvents_labelInterruptionsDepthPeak = AddTo(page, new Label());
             VoltageEvents_textboxInterruptionsDepthPeak = AddTo(page, new TextBox());
-            VoltageEvents_labelInterruptsDepthPeakMeasureUnit = AddTo(page, new Label());
+            VoltageEvents_labelInterruptionsDepthPeakMeasureUnit = AddTo(page, new Label());
             VoltageEvents_labelInterruptionsDepthPeakPercentage = AddTo(page, new Label());
             VoltageEvents_textboxInterruptionsDepthPeakPercentage = AddTo(page, new TextBox());
             VoltageEvents_labelInterruptionsDepthPeakPercentageMeasureUnit = AddTo(page, new Label());
@@ -1215,11 +1215,11 @@ namespace PQM_Tool
 
         private void BuildSettingsPage()
         {
-            tabItemSettngs = new TabItem();
-            tabItemSettngs.Header = "Settings";
-            tabControl1.Items.Add(tabItemSettngs);
+            tabItemSettings = new TabItem();
+            tabItemSettings.Header = "Settings";
+            tabControl1.Items.Add(tabItemSettings);
             settingsGrid = new Grid();
-            tabItemSettngs.Content = settingsGrid;
+            tabItemSettings.Content = settingsGrid;
             WrapPanel page = AddTo(settingsGrid, new WrapPanel());
 
             buttonEditSetup = AddTo(page, new Button());
@@ -1290,8 +1290,8 @@ namespace PQM_Tool
             wiringTb.Text = "Wiring";
             v_prim_fs_3phTb = AddTo(wiring, new TextBlock());
             v_prim_fs_3phTb.Text = "Primary full scale";
-            a_sec_fs_3phTb = AddTo(wiring, new TextBlock());
-            a_sec_fs_3phTb.Text = "Secondary full scale";
+            v_sec_fs_3phTb = AddTo(wiring, new TextBlock());
+            v_sec_fs_3phTb.Text = "Secondary full scale";
             vnom_3phTb = AddTo(wiring, new TextBlock());
             vnom_3phTb.Text = "Nominal voltage";
             wiringGr = AddTo(wiring, new Grid());

@@ -121,7 +121,7 @@ namespace PQM_Tool {
         loadFormChildren(xml.v_prim_fs_3phTxt, v_prim_fs_3phGr);
         loadFormChildren(xml.v_sec_fs_3phTxt, v_sec_fs_3phGr);
         // Trigger
-        digital_inputGr.Children.Add(xml.digital_inputCmp);
+        digital_inputGr.Children.Add(xml.digital_inputCmb);
         loadFormChildren(xml.threshold_highTxt, threshold_highGr);
         loadFormChildren(xml.threshold_lowTxt, threshold_lowGr);
         loadFormChildren(xml.threshold_veryTxt, threshold_veryGr);
@@ -286,7 +286,7 @@ namespace PQM_Tool {
         labelTimestampLastReceivedHistoryMeasures.Visibility = Visibility.Hidden;
 
         TabControl _tabControl = (TabControl)sender;
-        if (_tabControl.SelectedItem == (TabItem)this.tabItemSettngs) {
+        if (_tabControl.SelectedItem == (TabItem)this.tabItemSettings) {
           // Definition of the source filename
           xml.Path = textBoxLocalfolder.Text;
           // Switch the ftp ip address in case is the address was changed

@@ -14,7 +14,7 @@ namespace PQM_Tool
             threshold_highTxt = new Forms.TextBox(), threshold_lowTxt = new Forms.TextBox(), threshold_veryTxt = new Forms.TextBox();
         public Forms.NumericUpDown pre_in_cyclesSp = new Forms.NumericUpDown(), post_in_cyclesSp = new Forms.NumericUpDown(),
             pre_out_cyclesSp = new Forms.NumericUpDown(), post_out_cyclesSp = new Forms.NumericUpDown();
-        public ComboBox wiringCmb = new ComboBox(), rtc_corrCmb = new ComboBox(), digital_inputCmp = new ComboBox();
+        public ComboBox wiringCmb = new ComboBox(), rtc_corrCmb = new ComboBox(), digital_inputCmb = new ComboBox();
         public CheckBox rse_algoChb = new CheckBox();
         public Label threshold_highVLbl = new Label(), threshold_lowVLbl = new Label(), threshold_veryVLbl = new Label(),
             pre_in_cyclesTLbl = new Label(), post_in_cyclesTLbl = new Label(), pre_out_cyclesTLbl = new Label(), post_out_cyclesTLbl = new Label();
@@ -24,7 +24,7 @@ namespace PQM_Tool
             wiringCmb.Items.Add("3P3W");
             wiringCmb.Items.Add("3P4W");
             rtc_corrCmb.IsEditable = true;
-            digital_inputCmp.IsEditable = true;
+            digital_inputCmb.IsEditable = true;
             pre_in_cyclesSp.Maximum = post_in_cyclesSp.Maximum = pre_out_cyclesSp.Maximum = post_out_cyclesSp.Maximum = int.MaxValue;
         }
 
@@ -50,7 +50,7 @@ namespace PQM_Tool
             post_out_cyclesSp.Value = post_out_cycles;
             wiringCmb.SelectedItem = wiring;
             rtc_corrCmb.Text = rtc_corr;
-            digital_inputCmp.Text = digital_input;
+            digital_inputCmb.Text = digital_input;
             rse_algoChb.IsChecked = rse_algo == "1";
 
             //thresholds in volts (percentage of the nominal voltage), cycles in ms (20 ms a cycle)
@@ -83,7 +83,7 @@ namespace PQM_Tool
             post_out_cycles = (int)post_out_cyclesSp.Value;
             wiring = wiringCmb.SelectedItem as string ?? wiring;
             rtc_corr = rtc_corrCmb.Text;
-            digital_input = digital_inputCmp.Text;
+            digital_input = digital_inputCmb.Text;
             rse_algo = rse_algoChb.IsChecked == true ? "1" : "0";
 
             Save();
