@@ -84,23 +84,6 @@ namespace PQM_Tool {
             LastValue_VoltageEvents_checkboxSagsSweelsPhasesLinesA, LastValue_VoltageEvents_checkboxSagsSweelsPhasesLinesB, LastValue_VoltageEvents_checkboxSagsSweelsPhasesLinesC,
             LastValue_VoltageEvents_checkboxInterruptionsPhasesLinesA, LastValue_VoltageEvents_checkboxInterruptionsPhasesLinesB, LastValue_VoltageEvents_checkboxInterruptionsPhasesLinesC;
         
-        private sealed class TabSelectionCapture {
-            
-            public object tabItemSelected;
-            
-            public object tabHarmonicsItemSelected;
-            
-            public PQM_Tool.MainWindow owner;
-            
-            public TabSelectionCapture() {
-            }
-            
-            internal void CaptureSelection() {
-                this.tabItemSelected = this.owner.tabControl1.SelectedItem;
-                this.tabHarmonicsItemSelected = this.owner.Harmonics_tabControl.SelectedItem;
-            }
-        }
-        
         private enum ModbusReadType {
             
             StatusBar = 0,
