@@ -10,7 +10,6 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Threading;
 
 using System.Timers;
-using PQM_Tool;
 
 namespace PQM_Tool
 {
@@ -409,7 +408,7 @@ namespace PQM_Tool
 					{
 						numberOfDownloadedRecords++;
 
-						if (numberOfDownloadedRecords > 6900)
+						if (numberOfDownloadedRecords > MaxAllHistoryMeasuresRows)
 						{
 							this.Dispatcher.Invoke(new Action(() =>
 							{
@@ -688,8 +687,8 @@ namespace PQM_Tool
 		{
 			string textAddress = "";
 
-			System.Nullable<bool> checkEvent = false;
-			System.Nullable<bool> checkDI = false;
+			bool? checkEvent = false;
+			bool? checkDI = false;
 
 			this.Dispatcher.Invoke(new Action(() =>
 				{
