@@ -10,7 +10,7 @@ using System.Windows.Forms;
 namespace PQM_Tool
 {
     /// <summary>
-    /// Логика взаимодействия для MainWindow.xaml
+    /// Interaction logic for MainWindow.xaml
     /// </summary>
     public partial class MainWindow : Window
     {

@@ -286,7 +286,7 @@ namespace PQM_Tool {
         labelTimestampLastReceivedHistoryMeasures.Visibility = Visibility.Hidden;
 
         TabControl _tabControl = (TabControl)sender;
-        if (_tabControl.SelectedItem == (TabItem)this.tabItemSettings) {
+        if (_tabControl.SelectedItem == this.tabItemSettings) {
           // Definition of the source filename
           xml.Path = textBoxLocalfolder.Text;
           // Switch the ftp ip address in case is the address was changed
@@ -299,7 +299,7 @@ namespace PQM_Tool {
                             MessageBoxImage.Error, MessageBoxResult.OK);
             
             //Back On Data tabItem
-            _tabControl.SelectedItem = (TabItem)this.tabItemData;
+            _tabControl.SelectedItem = this.tabItemData;
             e.Handled = true;
             return;
 	  }

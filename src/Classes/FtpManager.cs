@@ -24,9 +24,9 @@ namespace PQM_Tool
             _password = password;
         }
 
-        internal void SetAddress(string p)
+        internal void SetAddress(string address)
         {
-            _address = p;
+            _address = address;
         }
 
 
