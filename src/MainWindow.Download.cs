@@ -762,31 +762,31 @@ namespace PQM_Tool
             {
                 for (int i = 0; i < 5; i = i + 2)
                 {
-                    lsb = (((int)values[i]) & 0xFFFF) << 16 | ((int)values[i + 1] & 0xFFFF);
+                    lsb = (values[i] & 0xFFFF) << 16 | (values[i + 1] & 0xFFFF);
                     convert = (float)lsb;
                     if (i == 0)
-                        returnString = AdjustDecimalDigits(Convert.ToString((float)(convert / 1000.0f)));
+                        returnString = AdjustDecimalDigits(Convert.ToString(convert / 1000.0f));
                     else
-                        returnString = returnString + ";" + AdjustDecimalDigits(Convert.ToString((float)(convert / 1000.0f)));
+                        returnString = returnString + ";" + AdjustDecimalDigits(Convert.ToString(convert / 1000.0f));
                 }
 
                 for (int i = 2 * 3; i < 11; i = i + 2)
                 {
-                    lsb = (((int)values[i]) & 0xFFFF) << 16 | ((int)values[i + 1] & 0xFFFF);
+                    lsb = (values[i] & 0xFFFF) << 16 | (values[i + 1] & 0xFFFF);
                     convert = (float)lsb;
                     returnString = returnString + ";" + AdjustDecimalDigits(Convert.ToString(convert / 1000.0f));
                 }
 
-                lsb = (((int)values[12]) & 0xFFFF) << 16 | ((int)values[13] & 0xFFFF);
+                lsb = (values[12] & 0xFFFF) << 16 | (values[13] & 0xFFFF);
                 convert = (float)lsb;
                 returnString = returnString + ";" + AdjustDecimalDigits(Convert.ToString(convert / 100.0f));
-                lsb = (((int)values[14]) & 0xFFFF) << 16 | ((int)values[15] & 0xFFFF);
+                lsb = (values[14] & 0xFFFF) << 16 | (values[15] & 0xFFFF);
                 convert = (float)lsb;
                 returnString = returnString + ";" + AdjustDecimalDigits(Convert.ToString(convert / 100.0f));
 
                 for (int i = 12 + 4; i < (122 + 1); i = i + 2)
                 {
-                    lsb = (((int)values[i]) & 0xFFFF) << 16 | ((int)values[i + 1] & 0xFFFF);
+                    lsb = (values[i] & 0xFFFF) << 16 | (values[i + 1] & 0xFFFF);
                     convert = (float)lsb;
                     returnString = returnString + ";" + AdjustDecimalDigits(Convert.ToString(convert / 1000.0f));
                 }
@@ -796,7 +796,7 @@ namespace PQM_Tool
             {
                 for (int i = 0; i < (122 + 1); i = i + 2)
                 {
-                    lsb = (((int)values[i]) & 0xFFFF) << 16 | ((int)values[i + 1] & 0xFFFF);
+                    lsb = (values[i] & 0xFFFF) << 16 | (values[i + 1] & 0xFFFF);
                     convert = (float)lsb;
                     returnString = returnString + ";" + AdjustDecimalDigits(Convert.ToString(convert / 1000.0f));
                 }
@@ -806,7 +806,7 @@ namespace PQM_Tool
             {
                 for (int i = 0; i < (122 + 1); i = i + 2)
                 {
-                    lsb = (((int)values[i]) & 0xFFFF) << 16 | ((int)values[i + 1] & 0xFFFF);
+                    lsb = (values[i] & 0xFFFF) << 16 | (values[i + 1] & 0xFFFF);
                     convert = (float)lsb;
                     returnString = returnString + ";" + AdjustDecimalDigits(Convert.ToString(convert / 1000.0f));
                 }
@@ -816,7 +816,7 @@ namespace PQM_Tool
             {
                 for (int i = 0; i < (122 + 1); i = i + 2)
                 {
-                    lsb = (((int)values[i]) & 0xFFFF) << 16 | ((int)values[i + 1] & 0xFFFF);
+                    lsb = (values[i] & 0xFFFF) << 16 | (values[i + 1] & 0xFFFF);
                     convert = (float)lsb;
                     returnString = returnString + ";" + AdjustDecimalDigits(Convert.ToString(convert / 1000.0f));
                 }
@@ -826,7 +826,7 @@ namespace PQM_Tool
             {
                 for (int i = 0; i < (122 + 1); i = i + 2)
                 {
-                    lsb = (((int)values[i]) & 0xFFFF) << 16 | ((int)values[i + 1] & 0xFFFF);
+                    lsb = (values[i] & 0xFFFF) << 16 | (values[i + 1] & 0xFFFF);
                     convert = (float)lsb;
                     returnString = returnString + ";" + AdjustDecimalDigits(Convert.ToString(convert / 1000.0f));
                 }
@@ -837,14 +837,14 @@ namespace PQM_Tool
                 int index = 0;
                 for (int i = 0; i < 7; i = i + 2)
                 {
-                    lsb = (((int)values[index++]) & 0xFFFF) << 16 | ((int)values[index++] & 0xFFFF);
+                    lsb = (values[index++] & 0xFFFF) << 16 | (values[index++] & 0xFFFF);
                     convert = (float)lsb;
                     returnString = returnString + ";" + AdjustDecimalDigits(Convert.ToString(convert / 1000.0f));
                 }
 
                 for (int i = 0; i < 12; i++)
                 {
-                    lsb = (((int)values[index++]) & 0xFFFF) << 16 | ((int)values[index++] & 0xFFFF);
+                    lsb = (values[index++] & 0xFFFF) << 16 | (values[index++] & 0xFFFF);
                     convert = (float)lsb;
                     returnString = returnString + ";" + AdjustDecimalDigits(Convert.ToString(convert / 1000.0f));
                 }
@@ -853,7 +853,7 @@ namespace PQM_Tool
                 index += 4;
 
                 returnString = returnString + ";" + timestampUploadedHistoryBlock;
-                lsb = (((int)values[index++]) & 0xFFFF) << 16 | ((int)values[index++] & 0xFFFF);
+                lsb = (values[index++] & 0xFFFF) << 16 | (values[index++] & 0xFFFF);
                 returnString = returnString + ";" + (lsb == 0 ? "false" : "true");
             }
 
