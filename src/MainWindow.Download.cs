@@ -681,20 +681,20 @@ namespace PQM_Tool
         /// <param name="rangeModbusRegistryBlock">Range di registri Modbus che contiene i dati</param>
         private void SaveAsCSVFile(string filenameCSV, Int32[] values, string rangeModbusRegistryBlock)
         {
-            bool terzoBloccoDiRegistri = false;
+            bool isLastRegistryBlock = false;
 
             if (rangeModbusRegistryBlock == ConfigurationManager.AppSettings["ModbusRegistryRangeUploadHistoryMeasuresAllBlock0"])
                 dataToWriteInCSV = ""; 
 
             if (rangeModbusRegistryBlock == ConfigurationManager.AppSettings["ModbusRegistryRangeUploadHistoryMeasuresAllBlock5"])
-                terzoBloccoDiRegistri = true;
+                isLastRegistryBlock = true;
 
             string timestampUploadedHistoryBlock = string.Empty;
             dataToWriteInCSV += ParseUploadedHistoryBlockToCSV(values, rangeModbusRegistryBlock, out timestampUploadedHistoryBlock);
 
             TextWriter csvFileWriter = new StreamWriter(filenameCSV, true);
 
-            if (terzoBloccoDiRegistri) //scrivo solo se ultimo blocco
+            if (isLastRegistryBlock) //scrivo solo se ultimo blocco
             {
                 if (uploadHistoryFirstRow)
                 {
@@ -728,7 +728,7 @@ namespace PQM_Tool
 
             csvFileWriter.Close();
 
-            if (terzoBloccoDiRegistri)
+            if (isLastRegistryBlock)
             {
                 this.Dispatcher.Invoke(new Action(() =>
                 {

@@ -442,7 +442,7 @@ namespace PQM_Tool
 
 					// Split each two bytes regitry number into an integer array index
 
-					ArrayCoversion(out result, responseData, modbusRegistryEnd - modbusRegistryBegin + 1, 2, 0);
+					ArrayConversion(out result, responseData, modbusRegistryEnd - modbusRegistryBegin + 1, 2, 0);
 
 					// Update UI and create CSV URL
 
@@ -520,7 +520,7 @@ namespace PQM_Tool
 
 		// Convert Modbus response to array index
 
-		private void ArrayCoversion(out int[] resp, byte[] data, int numelement, int size, int dataOffset)
+		private void ArrayConversion(out int[] resp, byte[] data, int numelement, int size, int dataOffset)
 		{
 			resp = new int[numelement];
 			int offsetrx = 9 + dataOffset;
