@@ -192,7 +192,7 @@ namespace PQM_Tool
             wiringGr, v_prim_fs_3phGr, v_sec_fs_3phGr, vnom_3phGr, rtc_corrGr, digital_inputGr;
         internal TextBlock ip_addrTb, netmaskTb, dev_idTb, dns1_addrTb, dns2_addrTb, gatew_addrTb,
             threshold_highTb, threshold_lowTb, threshold_veryTb, pre_in_cyclesTb, post_in_cyclesTb, pre_out_cyclesTb, post_out_cyclesTb, rse_algoTb,
-            wiringTb, v_prim_fs_3phTb, v_sec_fs_3phTb, vnom_3phTb, textBlock1;
+            wiringTb, v_prim_fs_3phTb, v_sec_fs_3phTb, vnom_3phTb, rtc_corrTb;
 
         // Data
         internal Label labelLocalfolder, labelTimestampLastReceivedHistoryMeasures, labelDownload, labelDownloadCompleted, labelFormat, labelFormatCompleted, labelEventNumberDescription, labelEventNumber;
@@ -1299,8 +1299,8 @@ namespace PQM_Tool
             v_sec_fs_3phGr = AddTo(wiring, new Grid());
             vnom_3phGr = AddTo(wiring, new Grid());
             rtc_corrGr = AddTo(wiring, new Grid());
-            textBlock1 = AddTo(wiring, new TextBlock());
-            textBlock1.Text = "RTC correction";
+            rtc_corrTb = AddTo(wiring, new TextBlock());
+            rtc_corrTb.Text = "RTC correction";
 
             groupBox4 = new GroupBox();
             groupBox4.Header = "Digital input";
