@@ -6,14 +6,11 @@ using System.Windows.Shapes;
 using System.IO; // usiamo StreamReader
 using System.Configuration; // applicazione config file management
 using System.Reflection; //recupero versione
-using System.Windows.Threading;
 using Microsoft.Win32;//apertura dialog
 using System.Globalization; //cultura
 using System.Threading; //per adattare cultura a formato float USA
 using System.ComponentModel; //per binding
 using MessageBox = System.Windows.MessageBox;
-using System.Windows.Resources;
-using System.Net.NetworkInformation;
 
 namespace PQM_Tool
 {

@@ -2,9 +2,7 @@
 
 using System;
 using System.IO;
-using System.IO.Ports;
 using System.Net;
-using System.Net.NetworkInformation;
 using System.Text;
 using System.Threading;
 using System.Windows;

@@ -1,10 +1,6 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Forms.Integration;
-using System.Windows.Forms;
-using System.Drawing.Imaging;
-using System.IO.Ports;
 
 namespace PQM_Tool
 {

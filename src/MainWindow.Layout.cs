@@ -1,13 +1,7 @@
-using System.IO.Ports;
-using System.Net.Sockets;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
-using System.Windows.Media.TextFormatting;
 using Forms = System.Windows.Forms;
-using System.Runtime.Serialization.Formatters.Binary;
-using System.Media;
-using System.Security.Cryptography;
 
 
 

@@ -6,8 +6,6 @@ using System.Configuration;
 using System.Threading;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Controls.Primitives;
-using System.Windows.Threading;
 
 using System.Timers;
 

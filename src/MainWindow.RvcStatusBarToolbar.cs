@@ -1,13 +1,9 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Threading;
-using System.Windows.Markup;
 using System.Configuration;
 using System.Windows.Input;
 using System.Timers;
-using System.Threading;
-using System.Windows.Forms;
 using System.Diagnostics;
 
 namespace PQM_Tool

@@ -1,10 +1,6 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Threading;
-using System.Timers;
-using System.Windows.Media.Animation;
-using System.Windows.Forms;
 
 
 namespace PQM_Tool

@@ -4,11 +4,7 @@ namespace PQM_Tool {
     using System.Windows;
     using System.Windows.Shapes;
     using System.Windows.Controls;
-    using System.Threading;
-    using System.Diagnostics;
     using System;
-    using System.ComponentModel;
-    using System.Windows.Threading;
     using System.IO;
     using System.Configuration;
     using System.Windows.Media.Imaging;
