@@ -40,8 +40,9 @@ namespace PQM_Tool
 
 		private void timerSchedulerModbusRegistryEnquiry_Elapsed(object sender, ElapsedEventArgs e)
 		{
-			// Stop timer while reading
-			timerSchedulerModbusRegistryEnquiry.Stop();
+			// Stop timer while reading (the field may be already closed by a disconnection)
+			System.Timers.Timer timer = (System.Timers.Timer)sender;
+			timer.Stop();
 
 			// Read Modbus registry and update UI
 			try
@@ -57,11 +58,14 @@ namespace PQM_Tool
 				modbusLastReadDone = ModbusReadType.StatusBar; // Restart status bar measure group
 			}
 
-			// Safe restart timer with 10 ms elapsed time
-			if (timerSchedulerModbusRegistryEnquiry != null)
+			// Safe restart timer with 10 ms elapsed time, unless a disconnection has closed it meanwhile
+			lock (timer)
 			{
-				timerSchedulerModbusRegistryEnquiry.Interval = 10;
-				timerSchedulerModbusRegistryEnquiry.Start();
+				if (timer == timerSchedulerModbusRegistryEnquiry)
+				{
+					timer.Interval = 10;
+					timer.Start();
+				}
 			}
 		}
 
@@ -642,11 +646,15 @@ namespace PQM_Tool
 
 			if (timerSchedulerModbusRegistryEnquiry != null)
 			{
-				timerSchedulerModbusRegistryEnquiry.Interval = 65535;
-				timerSchedulerModbusRegistryEnquiry.Stop();
-				timerSchedulerModbusRegistryEnquiry.Close();
-				timerSchedulerModbusRegistryEnquiry.Dispose();
-				timerSchedulerModbusRegistryEnquiry = null;
+				// Same lock as the restart in timerSchedulerModbusRegistryEnquiry_Elapsed
+				lock (timerSchedulerModbusRegistryEnquiry)
+				{
+					timerSchedulerModbusRegistryEnquiry.Interval = 65535;
+					timerSchedulerModbusRegistryEnquiry.Stop();
+					timerSchedulerModbusRegistryEnquiry.Close();
+					timerSchedulerModbusRegistryEnquiry.Dispose();
+					timerSchedulerModbusRegistryEnquiry = null;
+				}
 			}
 
 			if (timerSuspensionModbusActivity != null)
