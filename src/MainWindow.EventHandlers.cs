@@ -706,7 +706,22 @@ namespace PQM_Tool
 
             buttonFormat.IsEnabled = buttonLocalFolder.IsEnabled = buttonDownload.IsEnabled = false;
 
-            ThreadPool.QueueUserWorkItem(o => FormatProcedure());
+            ThreadPool.QueueUserWorkItem(o =>
+            {
+                try
+                {
+                    FormatProcedure();
+                }
+                catch (Exception)
+                {
+                    System.Windows.Forms.MessageBox.Show("Format failed", "PQM-Tool");
+                    this.Dispatcher.Invoke(new Action(() =>
+                    {
+                        progressBarFormat.Visibility = Visibility.Hidden;
+                        buttonDownload.IsEnabled = buttonFormat.IsEnabled = buttonLocalFolder.IsEnabled = true;
+                    }));
+                }
+            });
         }
 
         private void buttonLocalFolder_Click(object sender, RoutedEventArgs e)

@@ -37,6 +37,8 @@ namespace PQM_Tool
             {
                 Directory.CreateDirectory(localFolder);
             }
+            FtpWebResponse res = null;
+            FileStream file = null;
             try
             {
                 string localPath = GetLocalPath(localFolder, fileName);
@@ -47,9 +49,9 @@ namespace PQM_Tool
                 //Declare method used for file download
                 req.Method = WebRequestMethods.Ftp.DownloadFile;
                 //Declare the response
-                FtpWebResponse res = (FtpWebResponse)req.GetResponse();
+                res = (FtpWebResponse)req.GetResponse();
                 //local file that the response data is written to
-                FileStream file = new FileStream(localPath, FileMode.Create, FileAccess.Write);
+                file = new FileStream(localPath, FileMode.Create, FileAccess.Write);
                 //create stream and fill it with response
                 Stream stream = res.GetResponseStream();
 
@@ -71,6 +73,12 @@ namespace PQM_Tool
             catch (Exception ex)
             {
                 throw ex;
+            }
+            finally
+            {
+                //close streams also when the transfer failed
+                if (file != null) file.Close();
+                if (res != null) res.Close();
             }
         }
 
@@ -125,6 +133,7 @@ namespace PQM_Tool
             req.Method = WebRequestMethods.Ftp.GetFileSize;
             //create ftpwebresponse and return the file size
             FtpWebResponse res = (FtpWebResponse)req.GetResponse();
+            res.Close();
             return res.ContentLength;
         }
 
@@ -137,10 +146,11 @@ namespace PQM_Tool
             req.Method = WebRequestMethods.Ftp.ListDirectory;
 
 
+            FtpWebResponse res = null;
             try
             {
                 //create response and stream
-                FtpWebResponse res = (FtpWebResponse)req.GetResponse();
+                res = (FtpWebResponse)req.GetResponse();
                 Stream stream = res.GetResponseStream();
 
 
@@ -157,8 +167,11 @@ namespace PQM_Tool
                 
                 return allFiles; //return this string array of all the file names of the specified directory on the ftpserver
             }
-            catch
-            { return new string[] { }; }
+            finally
+            {
+                //a failed listing is thrown to the caller, with the response closed
+                if (res != null) res.Close();
+            }
         }
 
 
@@ -176,9 +189,11 @@ namespace PQM_Tool
 
             //set the content lenth of the request
             req.ContentLength = bytes.Length; //important because we want the ftp server to know how large the file is/how much we need to write to it
-            Stream stream = req.GetRequestStream();//access to data that is being sent through the request
-            stream.Write(bytes, 0, bytes.Length); //write the bytes in our chunk 
-            stream.Close(); //close stream
+            using (Stream stream = req.GetRequestStream())//access to data that is being sent through the request, closed also when the write fails
+            {
+                stream.Write(bytes, 0, bytes.Length); //write the bytes in our chunk 
+            }
+            req.GetResponse().Close(); //the server's reply: a refused upload throws here
 
         }
 
@@ -226,7 +241,7 @@ namespace PQM_Tool
                         }
                     }
                     catch 
-                    { }//ignore the error, this folder should now be empty of files and also deleted
+                    { throw; }//the item could be deleted neither as a file nor as a folder
                 }
             }
         }
@@ -248,7 +263,7 @@ namespace PQM_Tool
                 }
             }
             catch
-            { }  //do nothing
+            { throw; }  //the caller reports the failed delete
             
         }
     }

@@ -1,19 +1,22 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Net;
 using System.Text;
 using Xunit;
 
 namespace PQM_Tool.Tests
 {
-    public class FtpManagerTests : IClassFixture<FtpServerFixture>, IDisposable
+    public class FtpManagerTests : IClassFixture<FtpServerFixture>, IClassFixture<ReadOnlyFtpServerFixture>, IDisposable
     {
         private readonly FtpServerFixture ftp;
+        private readonly ReadOnlyFtpServerFixture readOnlyFtp;
         private readonly string local;
 
-        public FtpManagerTests(FtpServerFixture ftp)
+        public FtpManagerTests(FtpServerFixture ftp, ReadOnlyFtpServerFixture readOnlyFtp)
         {
             this.ftp = ftp;
+            this.readOnlyFtp = readOnlyFtp;
             local = Path.Combine(Path.GetTempPath(), "pqm-local-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
         }
 
@@ -88,11 +91,17 @@ namespace PQM_Tool.Tests
 
             // a name that leaves the local folder is refused
             Assert.Throws<IOException>(() => manager.DownloadFile("//home//default//", local, "../x"));
-            // a missing folder lists nothing
-            Assert.Empty(manager.GetFileList("//mnt//missing//"));
-            // deleting a missing file raises nothing
-            manager.Deletefile("//mnt//mmcblk0p1//", "missing.csv");
+            // a missing folder is an error, not an empty list
+            Assert.Throws<WebException>(() => manager.GetFileList("//mnt//missing//"));
+            // so is deleting a missing file
+            Assert.Throws<WebException>(() => manager.Deletefile("//mnt//mmcblk0p1//", "missing.csv"));
             Assert.Equal(0, raised);
+
+            // a server that refuses every delete: Format fails and the events stay
+            string events = Path.Combine(readOnlyFtp.Root, "mnt", "mmcblk0p1", "events");
+            int entries = Directory.GetFileSystemEntries(events).Length;
+            Assert.Throws<WebException>(() => readOnlyFtp.NewManager().Format("//mnt//mmcblk0p1//events//"));
+            Assert.Equal(entries, Directory.GetFileSystemEntries(events).Length);
         }
     }
 }

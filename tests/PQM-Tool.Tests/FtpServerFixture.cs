@@ -18,7 +18,12 @@ namespace PQM_Tool.Tests
 
         private Process server;
 
-        public FtpServerFixture()
+        public FtpServerFixture() : this("-w")
+        {
+        }
+
+        // writable is "-w" to let the user change the tree, "" to serve it read-only
+        protected FtpServerFixture(string writable)
         {
             Root = Path.Combine(Path.GetTempPath(), "pqm-ftp-" + Guid.NewGuid().ToString("N"));
             CopyFolder(Path.Combine(RepositoryFolder(), "stubs", "device"), Root);
@@ -30,7 +35,7 @@ namespace PQM_Tool.Tests
             Address = "127.0.0.1:" + port;
 
             server = Process.Start(new ProcessStartInfo("/usr/bin/python3",
-                string.Format("-m pyftpdlib -i 127.0.0.1 -p {0} -d {1} -u {2} -P \"{3}\" -w", port, Root, Username, Password))
+                string.Format("-m pyftpdlib -i 127.0.0.1 -p {0} -d {1} -u {2} -P \"{3}\" {4}", port, Root, Username, Password, writable))
             {
                 UseShellExecute = false,
                 RedirectStandardError = true,
@@ -89,6 +94,13 @@ namespace PQM_Tool.Tests
             if (!server.HasExited) server.Kill();
             server.WaitForExit();
             Directory.Delete(Root, true);
+        }
+    }
+
+    public class ReadOnlyFtpServerFixture : FtpServerFixture
+    {
+        public ReadOnlyFtpServerFixture() : base("")
+        {
         }
     }
 }
