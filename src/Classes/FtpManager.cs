@@ -229,19 +229,14 @@ namespace PQM_Tool
                     req = (FtpWebRequest)WebRequest.Create("ftp://" + _address + ftpFolder + file);
                     req.Method = WebRequestMethods.Ftp.RemoveDirectory;
                     req.Credentials = new NetworkCredential(_username, _password);
-                    try
+                    //if the item was a folder it is deleted, else the error goes to the caller
+                    FtpWebResponse res = (FtpWebResponse)req.GetResponse();
+                    Stream stream = res.GetResponseStream();
+                    res.Close();//close the response
+                    if (ProgressbarFormatValue != null)
                     {
-                        //if the item was a folder and it has been deleted
-                        FtpWebResponse res = (FtpWebResponse)req.GetResponse();
-                        Stream stream = res.GetResponseStream();
-                        res.Close();//close the response
-                        if (ProgressbarFormatValue != null)
-                        {
-                            ProgressbarFormatValue(this, null); //refresh progressbar to update user                          
-                        }
+                        ProgressbarFormatValue(this, null); //refresh progressbar to update user                          
                     }
-                    catch 
-                    { throw; }//the item could be deleted neither as a file nor as a folder
                 }
             }
         }
@@ -251,19 +246,14 @@ namespace PQM_Tool
             FtpWebRequest req = (FtpWebRequest)WebRequest.Create("ftp://" + _address + ftpFolder + ftpFile);//get the file path of the item
             req.Method = WebRequestMethods.Ftp.DeleteFile;
             req.Credentials = new NetworkCredential(_username, _password);
-            try
+            //if the item was a file it is deleted, else the error goes to the caller
+            FtpWebResponse res = (FtpWebResponse)req.GetResponse();//create response
+            Stream stream = res.GetResponseStream();//create stream
+            res.Close();//close the response
+            if (ProgressbarFormatValue != null)
             {
-                //if the item was a file and it has been deleted
-                FtpWebResponse res = (FtpWebResponse)req.GetResponse();//create response
-                Stream stream = res.GetResponseStream();//create stream
-                res.Close();//close the response
-                if (ProgressbarFormatValue != null)
-                {
-                    ProgressbarFormatValue(this, null); //refresh progressbar to update user         
-                }
+                ProgressbarFormatValue(this, null); //refresh progressbar to update user         
             }
-            catch
-            { throw; }  //the caller reports the failed delete
             
         }
     }
